@@ -6,6 +6,248 @@ using System.Web.Script.Serialization;
 
 namespace LanvoVo
 {
+    #region EventData
+
+    public class Event
+    {
+        private string _event_Id;
+        private string _event_Type_Id;
+        private string _event_Datetime;
+        private string _event_Status_Id;
+        private string _task_Id;
+        private string _waybill_Id;
+        private string _parcel_Id;
+        private string _download_Datetime;
+        private string _endorsement_Id;
+        private string _application_User_Id;
+        private string _longitude;
+        private string _latitude;
+        private string _event_Source;
+        private string _event_Destination;
+        private string _company_Id;
+        private string _route_Code;
+
+        public string Event_Id
+        {
+            get { return _event_Id; }
+            set { _event_Id = value; }
+        }
+
+        public string Event_Type_Id
+        {
+            get { return _event_Type_Id; }
+            set { _event_Type_Id = value; }
+        }
+
+        public string Event_Datetime
+        {
+            get { return _event_Datetime; }
+            set { _event_Datetime = value; }
+        }
+
+        public string Event_Status_Id
+        {
+            get { return _event_Status_Id; }
+            set { _event_Status_Id = value; }
+        }
+
+        public string Task_Id
+        {
+            get { return _task_Id; }
+            set { _task_Id = value; }
+        }
+
+        public string Waybill_Id
+        {
+            get { return _waybill_Id; }
+            set { _waybill_Id = value; }
+        }
+
+        public string Parcel_Id
+        {
+            get { return _parcel_Id; }
+            set { _parcel_Id = value; }
+        }
+
+        public string Download_Datetime
+        {
+            get { return _download_Datetime; }
+            set { _download_Datetime = value; }
+        }
+
+        public string Endorsement_Id
+        {
+            get { return _endorsement_Id; }
+            set { _endorsement_Id = value; }
+        }
+
+        public string Application_User_Id
+        {
+            get { return _application_User_Id; }
+            set { _application_User_Id = value; }
+        }
+
+        public string Longitude
+        {
+            get { return _longitude; }
+            set { _longitude = value; }
+        }
+
+        public string Latitude
+        {
+            get { return _latitude; }
+            set { _latitude = value; }
+        }
+
+        public string Event_Source
+        {
+            get { return _event_Source; }
+            set { _event_Source = value; }
+        }
+
+        public string Event_Destination
+        {
+            get { return _event_Destination; }
+            set { _event_Destination = value; }
+        }
+
+        public string Company_Id
+        {
+            get { return _company_Id; }
+            set { _company_Id = value; }
+        }
+
+        public string Route_Code
+        {
+            get { return _route_Code; }
+            set { _route_Code = value; }
+        }
+    }
+
+    public class Events
+    {
+        private List<Event> _event;
+
+        public List<Event> Event
+        {
+            get { return _event; }
+            set { _event = value; }
+        }
+    }
+
+    #endregion
+
+    #region TaskData
+
+    public class Task
+    {
+        private string _task_Id;
+        private string _task_Status_Id;
+        private string _task_Type_Id;
+        private string _identity_Number;
+        private string _shipper_Reference;
+        private double _cash_Amount;
+        private string _cost_Centre;
+        private string _service_Type_Code;
+        private string _manifest_Id;
+        private string _name;
+        private string _postal_Code;
+        private string _suburb;
+        private string _company_Id;
+
+        public string Task_Id
+        {
+            get { return _task_Id; }
+            set { _task_Id = value; }
+        }
+
+        public string Task_Status_Id
+        {
+            get { return _task_Status_Id; }
+            set { _task_Status_Id = value; }
+        }
+
+        public string Task_Type_Id
+        {
+            get { return _task_Type_Id; }
+            set { _task_Type_Id = value; }
+        }
+
+        public string Identity_Number
+        {
+            get { return _identity_Number; }
+            set { _identity_Number = value; }
+        }
+
+        public string Shipper_Reference
+        {
+            get { return _shipper_Reference; }
+            set { _shipper_Reference = value; }
+        }
+
+        public double Cash_Amount
+        {
+            get { return _cash_Amount; }
+            set { _cash_Amount = value; }
+        }
+
+        public string Cost_Centre
+        {
+            get { return _cost_Centre; }
+            set { _cost_Centre = value; }
+        }
+
+        public string Service_Type_Code
+        {
+            get { return _service_Type_Code; }
+            set { _service_Type_Code = value; }
+        }
+
+        public string Manifest_Id
+        {
+            get { return _manifest_Id; }
+            set { _manifest_Id = value; }
+        }
+
+        public string Name
+        {
+            get { return _name; }
+            set { _name = value; }
+        }
+
+        public string Postal_Code
+        {
+            get { return _postal_Code; }
+            set { _postal_Code = value; }
+        }
+
+        public string Suburb
+        {
+            get { return _suburb; }
+            set { _suburb = value; }
+        }
+
+        public string Company_Id
+        {
+            get { return _company_Id; }
+            set { _company_Id = value; }
+        }
+    }
+
+    public class Tasks
+    {
+        private List<Task> _task;
+
+        public List<Task> Task
+        {
+            get { return _task; }
+            set { _task = value; }
+        }
+    }
+
+    #endregion
+
+
     #region WaybillData
 
     public class Waybill
@@ -466,6 +708,98 @@ namespace LanvoVo
         {
             get { return _MiscellaneousData; }
             set { _MiscellaneousData = value; }
+        }
+    }
+
+    public class AutheticationRequest
+    {
+        private string _userName;
+        private string _password;
+
+        public string UserName
+        {
+            get { return _userName; }
+            set { _userName = value; }
+        }
+
+        public string Password
+        {
+            get { return _password; }
+            set { _password = value; }
+        }
+    }
+
+    public class ManifestResponse
+    {
+        private string _manifest_Id;
+        private string _name;
+        private int _company_Id;
+        private DateTime _manifest_Date;
+        private int _no_Of_Tasks;
+        private string _debriefBranchCode;
+        private int? _trip_ID;
+        private int _lanritor_User_Id;
+        private int? _route_Id;
+        private int? _depot_Id;
+
+        public string Manifest_Id
+        {
+            get { return _manifest_Id; }
+            set { _manifest_Id = value; }
+        }
+
+        public string Name
+        {
+            get { return _name; }
+            set { _name = value; }
+        }
+
+        public int Company_Id
+        {
+            get { return _company_Id; }
+            set { _company_Id = value; }
+        }
+
+        public DateTime Manifest_Date
+        {
+            get { return _manifest_Date; }
+            set { _manifest_Date = value; }
+        }
+
+        public int No_Of_Tasks
+        {
+            get { return _no_Of_Tasks; }
+            set { _no_Of_Tasks = value; }
+        }
+
+        public string DebriefBranchCode
+        {
+            get { return _debriefBranchCode; }
+            set { _debriefBranchCode = value; }
+        }
+
+        public int? Trip_ID
+        {
+            get { return _trip_ID; }
+            set { _trip_ID = value; }
+        }
+
+        public int LANRITOR_User_Id
+        {
+            get { return _lanritor_User_Id; }
+            set { _lanritor_User_Id = value; }
+        }
+
+        public int? Route_Id
+        {
+            get { return _route_Id; }
+            set { _route_Id = value; }
+        }
+
+        public int? Depot_Id
+        {
+            get { return _depot_Id; }
+            set { _depot_Id = value; }
         }
     }
 }

@@ -14,7 +14,6 @@ using System.Xml.Serialization;
 using System.Data.SqlClient;
 using System.Web.Script.Serialization;
 
-using Globals;
 
 
 namespace LanvoVo
