@@ -218,7 +218,7 @@ namespace LanvoVo
                     try
                     {
                         businessFacade.CreateSession(userName, password, environment);
-                        businessFacade.GetSessionData(LANRITORUser);
+                        return businessFacade.GetSessionData(LANRITORUser);
                     }
                     catch (Exception ex)
                     {

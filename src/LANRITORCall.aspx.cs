@@ -124,7 +124,8 @@ namespace LanvoVo
 
                         Response.Clear();
 
-                        TestData(strLANRITORUser_ID, isDeleiveryOnFly);
+                        Response.Write(TestData(strLANRITORUser_ID, isDeleiveryOnFly));
+                        Response.End();
 
                     }
 
