@@ -418,6 +418,7 @@ namespace LanvoVo
                                         + "</Function>"
                                         + "</Command>"
                                         + "</Instructions>"
+                                        + "</Session>"
                                         + "</External>";
                 wwService srv = new wwService();
                 return srv.CallwwService(externalString);
