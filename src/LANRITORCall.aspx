@@ -1,9 +1,1 @@
-<%@ Page Language="C#" Inherits="LanvoVo.LANRITORCall" %>
-<!DOCTYPE html>
-<html>
-<head><title>LANRITOR</title></head>
-<body>
-    <form id="form1" runat="server">
-    </form>
-</body>
-</html>
+<%@ Page Language="C#" Inherits="LanvoVo.LANRITORCall" %><form id="form1" runat="server" visible="false"></form>
