@@ -15,7 +15,7 @@ mariadb -e "CREATE DATABASE IF NOT EXISTS lanvovo;
   GRANT ALL ON lanvovo.* TO 'lanvovo'@'localhost';"
 mariadb lanvovo < db/schema.sql
 
-mkdir -p run src/Uploads/Signature src/Uploads/Photo src/Logs
+mkdir -p run src/Uploads   # signatures land here; the code makes the photo and log folders itself
 servers="fastcgi-mono-server4.exe /applications=/:$root/src|nginx -p $root"
 pkill -f "$servers" || true   # stop what an earlier start left running
 for i in $(seq 1 20); do pgrep -f "$servers" > /dev/null || break; sleep 0.5; done
