@@ -20,7 +20,7 @@ servers="fastcgi-mono-server4.exe /applications=/:$root/src|nginx -p $root"
 pkill -f "$servers" || true   # stop what an earlier start left running
 for i in $(seq 1 20); do pgrep -f "$servers" > /dev/null || break; sleep 0.5; done
 pkill -9 -f "$servers" || true
-(cd src && nohup fastcgi-mono-server4 /applications=/:"$root/src" /socket=tcp:127.0.0.1:9000 /printlog=True \
+(cd src && exec nohup fastcgi-mono-server4 /applications=/:"$root/src" /socket=tcp:127.0.0.1:9000 /printlog=True \
   > "$root/run/fastcgi.log" 2>&1 &)
 nginx -p "$root" -c "$root/nginx.conf"
 
