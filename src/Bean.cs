@@ -270,6 +270,8 @@ namespace LanvoVo
         private string _sender_Postal_Code;
         private string _recipient_Name;
         private string _recipient_Address;
+        private string _recipient_Contact;
+        private string _recipient_Tel;
         private double _weight;
         private string _special_Instruction;
 
@@ -380,6 +382,18 @@ namespace LanvoVo
         {
             get { return _recipient_Address; }
             set { _recipient_Address = value; }
+        }
+
+        public string Recipient_Contact
+        {
+            get { return _recipient_Contact; }
+            set { _recipient_Contact = value; }
+        }
+
+        public string Recipient_Tel
+        {
+            get { return _recipient_Tel; }
+            set { _recipient_Tel = value; }
         }
 
         public double Weight

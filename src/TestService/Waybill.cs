@@ -31,10 +31,16 @@ namespace LanvoVo.TestService {
         private string Recipient_AddressField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string Recipient_ContactField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string Recipient_NameField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string Recipient_Postal_CodeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string Recipient_TelField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string Sender_AddressField;
@@ -160,6 +166,19 @@ namespace LanvoVo.TestService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Recipient_Contact {
+            get {
+                return this.Recipient_ContactField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.Recipient_ContactField, value) != true)) {
+                    this.Recipient_ContactField = value;
+                    this.RaisePropertyChanged("Recipient_Contact");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public string Recipient_Name {
             get {
                 return this.Recipient_NameField;
@@ -181,6 +200,19 @@ namespace LanvoVo.TestService {
                 if ((object.ReferenceEquals(this.Recipient_Postal_CodeField, value) != true)) {
                     this.Recipient_Postal_CodeField = value;
                     this.RaisePropertyChanged("Recipient_Postal_Code");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Recipient_Tel {
+            get {
+                return this.Recipient_TelField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.Recipient_TelField, value) != true)) {
+                    this.Recipient_TelField = value;
+                    this.RaisePropertyChanged("Recipient_Tel");
                 }
             }
         }

@@ -25,11 +25,13 @@ namespace LanvoVo.Tests
             TestService.Waybill waybill = new TestService.Waybill
             {
                 Waybill_Id = "W-" + driver.Id, Waybill_Status_Id = "3", Barcode = "B" + driver.Id, Waybill_Date = "2016-03-22 13:38:08",
-                Collection_Id = driver.TaskId, Company_Id = driver.CompanyId.ToString(), Service_Type_Id = "255", Number_Of_Parcels = "1"
+                Collection_Id = driver.TaskId, Company_Id = driver.CompanyId.ToString(), Service_Type_Id = "255", Number_Of_Parcels = "1",
+                Sender_Contact = "Sam", Sender_Tel = "0222", Recipient_Contact = "Rita", Recipient_Tel = "0111"
             };
             TestService.Waybills waybills = new TestService.Waybills { Waybill = new[] { waybill } };
             Server.Upload(new TestService.EventRequest { Events = new TestService.Events { Event = new[] { Server.Event(driver, "12") } }, Waybills = waybills });
             Assert.Equal(3, Server.Sql("SELECT Waybill_Status_Id FROM Waybill WHERE Waybill_Id = @p0", waybill.Waybill_Id));
+            Assert.Equal("Rita 0111", Server.Sql("SELECT CONCAT(Recipient_Contact, ' ', Recipient_Tel) FROM Waybill WHERE Waybill_Id = @p0", waybill.Waybill_Id));
             Assert.Equal(waybill.Waybill_Id, Server.Rows(Server.Service().Load(driver.SessionId, false), "Waybill").Single()["Waybill_Id"]);
 
             waybill.Waybill_Status_Id = "4";
