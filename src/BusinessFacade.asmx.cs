@@ -100,8 +100,8 @@ namespace LanvoVo
                         throw new ArgumentException("Invalid endorsement id.", "endorsement_Id");
                     using (var ms = new MemoryStream(bytes))
                     {
-                        Image image = System.Drawing.Image.FromStream(ms);
-                        image.Save(imageEndorsementName);
+                        using (Image image = System.Drawing.Image.FromStream(ms))
+                            image.Save(imageEndorsementName);
                     }
                 }
 
@@ -271,8 +271,8 @@ namespace LanvoVo
                         throw new ArgumentException("Invalid miscellaneous id.", "md");
                     using (var ms = new MemoryStream(bytes))
                     {
-                        Image image = System.Drawing.Image.FromStream(ms);
-                        image.Save(imagePhotoName,System.Drawing.Imaging.ImageFormat.Jpeg);
+                        using (Image image = System.Drawing.Image.FromStream(ms))
+                            image.Save(imagePhotoName,System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                 }
 
