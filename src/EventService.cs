@@ -207,7 +207,7 @@ namespace LanvoVo
                 AppPassword = businessFacade.GetPassword(userName);
                 bool CreateSession = false;
 
-                if (password == AppPassword)
+                if (AppPassword != string.Empty && password == AppPassword)
                 {
                     LANRITORUser = businessFacade.GetLANRITORUserByApplicationUser(userName);
                     CreateSession = true;

@@ -60,7 +60,7 @@ namespace LanvoVo
                         strGetPassword = objBusinessFacade.GetPassword(strUserName);
                         bool isValidUser = false;
 
-                        if (strPassword == strGetPassword)
+                        if (strGetPassword != "" && strPassword == strGetPassword)
                         {
                             strLanritorUserID = objBusinessFacade.GetLANRITORUserByApplicationUser(strUserName);
                             isValidUser = true;

@@ -13,6 +13,9 @@ namespace LanvoVo.Tests
             string failed = "{\"Authentication\":[{\"Status\":\"Authentication failed\"}]}";
             Assert.Equal(failed, Server.Page("method=authenticate&username=" + driver.UserName + "&password=wrong"));
             Assert.Equal(failed, Server.Service().Authenticate(new TestService.AutheticationRequest { UserName = driver.UserName, Password = "wrong" }));
+            // An unknown user has no stored password: an empty one must not let them in.
+            Assert.Equal(failed, Server.Page("method=authenticate&username=nobody" + driver.Id + "&password="));
+            Assert.Equal(failed, Server.Service().Authenticate(new TestService.AutheticationRequest { UserName = "nobody" + driver.Id, Password = "" }));
         }
 
         [Fact]
