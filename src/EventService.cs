@@ -76,32 +76,32 @@ namespace LanvoVo
                                 eventResponseList.Add(eventResponse);
                                 break;
                         }
+                    }
 
-                        if (waybills != null)
+                    if (waybills != null)
+                    {
+                        if (waybills.Waybill != null)
                         {
-                            if (waybills.Waybill != null)
+                            foreach (Waybill _waybill in waybills.Waybill)
                             {
-                                foreach (Waybill _waybill in waybills.Waybill)
+                                if (!string.IsNullOrEmpty(_waybill.Waybill_Id))
                                 {
-                                    if (!string.IsNullOrEmpty(_waybill.Waybill_Id))
-                                    {
-                                        if (_event.Event_Type_Id == "12") businessFacade.InsertWaybill(_waybill);
-                                        else businessFacade.UpdateWaybillStatus(_waybill);
-                                    }
+                                    if (events.Event.Exists(item => item.Event_Type_Id == "12")) businessFacade.InsertWaybill(_waybill);
+                                    else businessFacade.UpdateWaybillStatus(_waybill);
                                 }
                             }
                         }
-                        if (parcels != null)
+                    }
+                    if (parcels != null)
+                    {
+                        if (parcels.Parcel != null)
                         {
-                            if (parcels.Parcel != null)
+                            foreach (Parcel _parcels in parcels.Parcel)
                             {
-                                foreach (Parcel _parcels in parcels.Parcel)
+                                if (!string.IsNullOrEmpty(_parcels.Waybill_Id))
                                 {
-                                    if (!string.IsNullOrEmpty(_parcels.Waybill_Id))
-                                    {
-                                        if (_event.Event_Type_Id == "13") businessFacade.InsertParcel(_parcels);
-                                        else businessFacade.UpdateWaybill_Unit_Attribute(_parcels);
-                                    }
+                                    if (events.Event.Exists(item => item.Event_Type_Id == "13")) businessFacade.InsertParcel(_parcels);
+                                    else businessFacade.UpdateWaybill_Unit_Attribute(_parcels);
                                 }
                             }
                         }

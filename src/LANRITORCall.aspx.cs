@@ -392,44 +392,44 @@ namespace LanvoVo
                                 lstEventResponses.Add(eventResponse);
                                 break;
                         }
-                        //Waybills
-                        if (waybills != null)
+                    }
+                    //Waybills
+                    if (waybills != null)
+                    {
+                        if (waybills.Waybill != null)
                         {
-                            if (waybills.Waybill != null)
+                            foreach (Waybill waybillItem in waybills.Waybill)
                             {
-                                foreach (Waybill waybillItem in waybills.Waybill)
+                                if (!string.IsNullOrEmpty(waybillItem.Waybill_Id))
                                 {
-                                    if (!string.IsNullOrEmpty(waybillItem.Waybill_Id))
+                                    if (events.Event.Exists(item => item.Event_Type_Id == "12"))
                                     {
-                                        if (eventItem.Event_Type_Id == "12")
-                                        {
-                                            objBusinessFacade.InsertWaybill(waybillItem);
-                                        }
-                                        else
-                                        {
-                                            objBusinessFacade.UpdateWaybillStatus(waybillItem);
-                                        }
+                                        objBusinessFacade.InsertWaybill(waybillItem);
+                                    }
+                                    else
+                                    {
+                                        objBusinessFacade.UpdateWaybillStatus(waybillItem);
                                     }
                                 }
                             }
                         }
-                        //Parcels
-                        if (parcels != null)
+                    }
+                    //Parcels
+                    if (parcels != null)
+                    {
+                        if (parcels.Parcel != null)
                         {
-                            if (parcels.Parcel != null)
+                            foreach (Parcel parcelItem in parcels.Parcel)
                             {
-                                foreach (Parcel parcelItem in parcels.Parcel)
+                                if (!string.IsNullOrEmpty(parcelItem.Waybill_Id))
                                 {
-                                    if (!string.IsNullOrEmpty(parcelItem.Waybill_Id))
+                                    if (events.Event.Exists(item => item.Event_Type_Id == "13"))
                                     {
-                                        if (eventItem.Event_Type_Id == "13")
-                                        {
-                                            objBusinessFacade.InsertParcel(parcelItem);
-                                        }
-                                        else
-                                        {
-                                            objBusinessFacade.UpdateWaybill_Unit_Attribute(parcelItem);
-                                        }
+                                        objBusinessFacade.InsertParcel(parcelItem);
+                                    }
+                                    else
+                                    {
+                                        objBusinessFacade.UpdateWaybill_Unit_Attribute(parcelItem);
                                     }
                                 }
                             }

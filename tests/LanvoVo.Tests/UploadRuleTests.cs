@@ -63,6 +63,12 @@ namespace LanvoVo.Tests
             Assert.Equal("new", Server.Sql("SELECT Waybill_Unit_Attribute_Value FROM Waybill_Unit_Attribute WHERE Waybill_Unit_Id = @p0 "
                 + "AND Waybill_Unit_Attribute_Status_Id = 3", waybill));
             Assert.Equal(1L, Server.Sql("SELECT COUNT(*) FROM Waybill_Unit WHERE Waybill_Unit_Id = @p0", unit));
+
+            // A request with a type 13 event among others inserts each parcel once and updates none.
+            parcel.Waybill_Unit_Attribute_Value = "once";
+            Server.Upload(new TestService.EventRequest { Events = new TestService.Events { Event = new[] { Server.Event(driver, "13"), Server.Event(driver, "14") } }, Parcels = parcels });
+            Assert.Equal("once", Server.Sql("SELECT Barcode FROM Waybill_Unit WHERE Waybill_Unit_Id = '2' AND Waybill_Id = @p0", waybill));
+            Assert.Equal("new", Server.Sql("SELECT Waybill_Unit_Attribute_Value FROM Waybill_Unit_Attribute WHERE Waybill_Unit_Id = @p0", waybill));
         }
 
         [Fact]
