@@ -15,15 +15,13 @@ namespace LanvoVo
             string status = string.Empty;
             EventRequest request = null;
             EventResponse eventResponse = null;
-            List<EventResponse> eventResponseList = null;
-            EventResponseList response = null;
+            List<EventResponse> eventResponseList = new List<EventResponse>();
+            EventResponseList response = new EventResponseList();
             JavaScriptSerializer javaScriptSerializer = new JavaScriptSerializer();
             try
             {
                 eventResponse = new EventResponse();
                 request = eventRequests.EventRequest;
-                eventResponseList = new List<EventResponse>();
-                response = new EventResponseList();
                 string task_Type_Id = string.Empty;
                 string jsonRequest = new JavaScriptSerializer().Serialize(eventRequests);
                 BusinessFacade businessFacade = new BusinessFacade();
@@ -176,13 +174,13 @@ namespace LanvoVo
             {
                 Logs.Log(ex.Message + System.Environment.NewLine + ex.StackTrace, "Error");
                 eventResponse = new EventResponse();
-                if (request != null) eventResponse.Event_Id = request.Events.Event[0].Event_Id;
+                if (request != null && request.Events.Event != null && request.Events.Event.Count > 0) eventResponse.Event_Id = request.Events.Event[0].Event_Id;
                 else eventResponse.Event_Id = string.Empty;
                 eventResponse.Status_Code = "02";
                 eventResponseList.Add(eventResponse);
                 response.eventResponseList = eventResponseList;
                 status = javaScriptSerializer.Serialize(response);
-                status = status.Replace("\\\"", "'").Replace("\"", "").Replace("'", "\"");
+                status = status.Trim();
                 return status;
             }
         }

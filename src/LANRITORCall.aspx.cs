@@ -520,7 +520,7 @@ namespace LanvoVo
 
                 eventResponseLists.eventResponseList = lstEventResponses;
                 string s = js.Serialize(eventResponseLists);
-                return s.Replace("\\\"", "'").Replace("\"", "").Replace("'", "\"");
+                return s.Trim();
             }
         }
 

@@ -15,7 +15,10 @@ namespace LanvoVo.Tests
             TestService.EventRequest request = new TestService.EventRequest { Events = new TestService.Events { Event = new[] { stored } } };
             Server.Upload(request);
             Assert.Equal("{\"eventResponseList\":[{\"Event_Id\":\"" + stored.Event_Id + "\",\"Status_Code\":\"03\"}]}", Server.Upload(request));
-            Assert.Equal("{\"eventResponseList\":[{\"Event_Id\":\"\",\"Status_Code\":\"02\"}]}", Server.Upload(new TestService.EventRequest()));
+            string noEvents = "{\"eventResponseList\":[{\"Event_Id\":\"\",\"Status_Code\":\"02\"}]}";
+            Assert.Equal(noEvents, Server.Upload(new TestService.EventRequest()));
+            Assert.Equal(noEvents, Server.Upload(new TestService.EventRequest { Events = new TestService.Events() }));
+            Assert.Equal(noEvents, Server.Service().UploadEvents(null));
         }
 
         [Fact]
