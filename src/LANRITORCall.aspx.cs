@@ -43,10 +43,12 @@ namespace LanvoVo
                     {
                         try
                         {
-                            UpdateEvents();
+                            Response.Write(UpdateEvents());
                         }
                         catch (Exception exp)
-                        { }
+                        {
+                            Logs.Log("UpdateEvents:" + exp.Message + "\r\n" + exp.StackTrace, "Error");
+                        }
                     }
 
                     if (strMethod.ToLower() == "authenticate")
@@ -149,12 +151,18 @@ namespace LanvoVo
                             Response.End();
 
                         }
+                        catch (System.Threading.ThreadAbortException)
+                        {
+                            throw;
+                        }
                         catch (Exception exp)
                         {
                             Logs.Log("GetManifest:"+exp.Message+"\r\n"+exp.StackTrace, "Error");
                         }
                     }
                 }
+            }catch(System.Threading.ThreadAbortException){
+                throw;
             }catch(Exception exp){
                 Logs.Log(exp.Message+"\r\n"+exp.StackTrace,"Error");
             }
