@@ -421,7 +421,7 @@ namespace LanvoVo
     }
     #endregion
 
-    #region 
+    #region ParcelData
 
     public class Parcel
     {
@@ -474,7 +474,7 @@ namespace LanvoVo
 
     #endregion
 
-    #region 
+    #region EndorsementData
 
     public class Endorsement
     {
