@@ -20,29 +20,28 @@ namespace LanvoVo
 {
     public class BusinessFacade
     {
-        public bool InsertEvent(Event events, out string retValue)
+        public bool InsertEvent(Event _event, out string retValue)
         {
             try
             {
                 SqlParameter[] InsertEventParam = new SqlParameter[]
                     {
-                        new SqlParameter("@Event_Id", events.Event_Id),
-                        new SqlParameter("@Event_Type_Id", events.Event_Type_Id),
-                        new SqlParameter("@Event_Datetime", Convert.ToDateTime(events.Event_Datetime)),
-                        new SqlParameter("@Event_Status_Id", events.Event_Status_Id),
-                        new SqlParameter("@Task_Id", events.Task_Id == null ? DBNull.Value : (object)events.Task_Id),
-                        new SqlParameter("@Waybill_Id", events.Waybill_Id == null ? DBNull.Value : (object)events.Waybill_Id),
-                        new SqlParameter("@Parcel_Id", events.Parcel_Id == null ? DBNull.Value : (object)events.Parcel_Id),
-                        new SqlParameter("@Download_Datetime", Convert.ToDateTime(events.Download_Datetime)),
-                        new SqlParameter("@Endorsement_Id", events.Endorsement_Id == null ? DBNull.Value : (object)events.Endorsement_Id),
-                        new SqlParameter("@Application_User_Id", events.Application_User_Id),
-                        new SqlParameter("@Longitude", events.Longitude == null ? DBNull.Value : (object)events.Longitude),
-                        new SqlParameter("@Latitude", events.Latitude == null ? DBNull.Value : (object)events.Latitude),
-                        new SqlParameter("@Event_Source", events.Event_Source == null ? DBNull.Value : (object)events.Event_Source),
-                        new SqlParameter("@Event_Destination", events.Event_Destination == null ? DBNull.Value : (object)events.Event_Destination),
-                        new SqlParameter("@Company_Id", events.Company_Id)
+                        new SqlParameter("@Event_Id", _event.Event_Id),
+                        new SqlParameter("@Event_Type_Id", _event.Event_Type_Id),
+                        new SqlParameter("@Event_Datetime", Convert.ToDateTime(_event.Event_Datetime)),
+                        new SqlParameter("@Event_Status_Id", _event.Event_Status_Id),
+                        new SqlParameter("@Task_Id", _event.Task_Id == null ? DBNull.Value : (object)_event.Task_Id),
+                        new SqlParameter("@Waybill_Id", _event.Waybill_Id == null ? DBNull.Value : (object)_event.Waybill_Id),
+                        new SqlParameter("@Parcel_Id", _event.Parcel_Id == null ? DBNull.Value : (object)_event.Parcel_Id),
+                        new SqlParameter("@Download_Datetime", Convert.ToDateTime(_event.Download_Datetime)),
+                        new SqlParameter("@Endorsement_Id", _event.Endorsement_Id == null ? DBNull.Value : (object)_event.Endorsement_Id),
+                        new SqlParameter("@Application_User_Id", _event.Application_User_Id),
+                        new SqlParameter("@Longitude", _event.Longitude == null ? DBNull.Value : (object)_event.Longitude),
+                        new SqlParameter("@Latitude", _event.Latitude == null ? DBNull.Value : (object)_event.Latitude),
+                        new SqlParameter("@Event_Source", _event.Event_Source == null ? DBNull.Value : (object)_event.Event_Source),
+                        new SqlParameter("@Event_Destination", _event.Event_Destination == null ? DBNull.Value : (object)_event.Event_Destination),
+                        new SqlParameter("@Company_Id", _event.Company_Id)
                     };
-                retValue = "";
                 return Db.Insert("InsertEvent", InsertEventParam, out retValue);
 
             }
@@ -114,8 +113,8 @@ namespace LanvoVo
                         new SqlParameter("@Signature_Image_Location", ".\\Uploads\\Signature\\Endorsement_" + endorsement_Id + ".jpeg"),
                         new SqlParameter("@Signature_Download_Date", endorsement.Signature_Download_Date  == null ? DBNull.Value : (object)Convert.ToDateTime(endorsement.Signature_Download_Date)),
                         new SqlParameter("@Comments", endorsement.Comments == null ? string.Empty : (object)endorsement.Comments),
-                        new SqlParameter("@Region_Id", (object)26),
-                        new SqlParameter("@Route_Id ", (object)19),
+                        new SqlParameter("@Region_Id", 26),
+                        new SqlParameter("@Route_Id ", 19),
                         new SqlParameter("@Signature_Image_FullPath", "")
                     };
 
@@ -234,14 +233,14 @@ namespace LanvoVo
         {
             try
             {
-                SqlParameter[] UpdateWaybillStatusParam = new SqlParameter[]
+                SqlParameter[] UpdateWaybill_Unit_AttributeParam = new SqlParameter[]
                     {
                          new SqlParameter("@Waybill_Unit_Id", parcel.Waybill_Id),
                         new SqlParameter("@Waybill_Unit_Attribute_Type_Id", parcel.Waybill_Unit_Attribute_Id),
                         new SqlParameter("@Waybill_Unit_Attribute_Value", parcel.Waybill_Unit_Attribute_Value),
 	                    new SqlParameter("@Waybill_Unit_Attribute_Status_Id", parcel.Waybill_Unit_Attribute_Status_Id)
                     };
-                return Db.Insert("UpdateWaybill_Unit_Attribute", UpdateWaybillStatusParam);
+                return Db.Insert("UpdateWaybill_Unit_Attribute", UpdateWaybill_Unit_AttributeParam);
             }
             catch (Exception ex)
             {
@@ -329,11 +328,11 @@ namespace LanvoVo
         {
             try
             {
-                SqlParameter[] ConsignmentIssueImageRetrieveParam = new SqlParameter[]
+                SqlParameter[] WebnotizeUserRetrieveByAppIdParam = new SqlParameter[]
                     {
                         new SqlParameter("@webnotizeUserId ", webnotizeUserId)
                     };
-                return Db.GetDataSet("WebnotizeUserRetrieveByAppId", ConsignmentIssueImageRetrieveParam);
+                return Db.GetDataSet("WebnotizeUserRetrieveByAppId", WebnotizeUserRetrieveByAppIdParam);
             }
 
             catch (Exception ex)
@@ -452,7 +451,6 @@ namespace LanvoVo
                 dsData.Tables[8].TableName = "Expected_Waybill_Unit";
                 dsData.Tables[9].TableName = "Expected_Waybill_Unit_Attribute";
                 JavaScriptSerializer javaScriptSerializer = new JavaScriptSerializer();
-                List<object> ListRows = new List<object>();
                 List<Dictionary<string, object>> tableRows = new List<Dictionary<string, object>>();
                 Dictionary<string, object> ListTables = new Dictionary<string, object>();
                 foreach (DataTable dtData in dsData.Tables)
@@ -583,7 +581,6 @@ namespace LanvoVo
                     wbValidationString = wbValidationString.Replace("WBMin", "");
                 dsData.Tables[4].Rows[0][12] = wbValidationString;
                 #endregion
-                List<object> ListRows = new List<object>();
                 List<Dictionary<string, object>> tableRows = new List<Dictionary<string, object>>();
                 Dictionary<string, object> ListTables = new Dictionary<string, object>();
                 foreach (DataTable dtData in dsData.Tables)
@@ -614,7 +611,6 @@ namespace LanvoVo
         {
             try
             {
-                string response = string.Empty;
                 DataSet dsData = Db.GetDataSet("GetBaseData");
                 dsData.Tables[0].TableName = "Service_Type";
                 dsData.Tables[1].TableName = "Exception_Type";
@@ -631,7 +627,6 @@ namespace LanvoVo
                 dsData.Tables[12].TableName = "Photo_Type";
                 dsData.Tables[13].TableName = "Process_Type_Photo_Type";
                 JavaScriptSerializer javaScriptSerializer = new JavaScriptSerializer();
-                List<object> ListRows = new List<object>();
                 List<Dictionary<string, object>> tableRows = new List<Dictionary<string, object>>();
                 Dictionary<string, object> ListTables = new Dictionary<string, object>();
                 foreach (DataTable dtData in dsData.Tables)
