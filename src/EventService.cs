@@ -20,16 +20,11 @@ namespace LanvoVo
             JavaScriptSerializer javaScriptSerializer = new JavaScriptSerializer();
             try
             {
-                eventResponse = new EventResponse();
                 request = eventRequests.EventRequest;
-                string task_Type_Id = string.Empty;
-                string jsonRequest = new JavaScriptSerializer().Serialize(eventRequests);
                 BusinessFacade businessFacade = new BusinessFacade();
                 if (request.Events != null)
                 {
-                    Events events = new Events();
-                    events = request.Events;
-                    Task task = new Task();
+                    Events events = request.Events;
                     Tasks tasks = new Tasks();
                     Waybills waybills = new Waybills();
                     Parcels parcels = new Parcels();
@@ -94,12 +89,12 @@ namespace LanvoVo
                     {
                         if (parcels.Parcel != null)
                         {
-                            foreach (Parcel _parcels in parcels.Parcel)
+                            foreach (Parcel _parcel in parcels.Parcel)
                             {
-                                if (!string.IsNullOrEmpty(_parcels.Waybill_Id))
+                                if (!string.IsNullOrEmpty(_parcel.Waybill_Id))
                                 {
-                                    if (events.Event.Exists(item => item.Event_Type_Id == "13")) businessFacade.InsertParcel(_parcels);
-                                    else businessFacade.UpdateWaybill_Unit_Attribute(_parcels);
+                                    if (events.Event.Exists(item => item.Event_Type_Id == "13")) businessFacade.InsertParcel(_parcel);
+                                    else businessFacade.UpdateWaybill_Unit_Attribute(_parcel);
                                 }
                             }
                         }
@@ -112,10 +107,9 @@ namespace LanvoVo
                             {
                                 if (!string.IsNullOrEmpty(_miscellaneousData.Miscellaneous_ID))
                                 {
-                                    bool b = false;
                                     foreach (string item in _miscellaneousData.Photo_Image)
                                     {
-                                        b = businessFacade.InsertMiscellaneousData(_miscellaneousData, item);
+                                        businessFacade.InsertMiscellaneousData(_miscellaneousData, item);
                                     }
                                 }
                             }
@@ -130,7 +124,6 @@ namespace LanvoVo
                             {
                                 if (!string.IsNullOrEmpty(_task.Task_Id))
                                 {
-                                    task_Type_Id = _task.Task_Type_Id;
                                     businessFacade.UpdateTaskStatus(_task);
                                 }
                             }
