@@ -26,14 +26,14 @@ namespace LanvoVo
         {
             BusinessFacade objBusinessFacade = null;
             
-            string strURL = "";
+            string strEnvironment = "";
             string strMethod = "";
 
 
             try
             {
                 objBusinessFacade = new BusinessFacade();
-                strURL = ConfigurationManager.AppSettings["LANRITOREnvironment"];
+                strEnvironment = ConfigurationManager.AppSettings["LANRITOREnvironment"];
 
                 if (Request["method"] != null)
                 {
@@ -72,7 +72,7 @@ namespace LanvoVo
                         {
                             try
                             {
-                                objBusinessFacade.CreateSession(strUserName, strPassword, strURL);
+                                objBusinessFacade.CreateSession(strUserName, strPassword, strEnvironment);
                                 Response.Write(objBusinessFacade.GetSessionData(strLanritorUserID));
                                 Response.End();
                             }
@@ -324,19 +324,17 @@ namespace LanvoVo
             try
             {
 
-                eventResponse = new EventResponse();
                 eventRequest = eventRequests.EventRequest;
                 lstEventResponses = new List<EventResponse>();
                 eventResponseLists = new EventResponseList();
 
-                string sessionID = string.Empty;
+                string status = string.Empty;
 
                 BusinessFacade objBusinessFacade = new BusinessFacade();
 
                 if (eventRequest.Events != null)
                 {
-                    Events events = new Events();
-                    events = eventRequest.Events;
+                    Events events = eventRequest.Events;
 
                     Logs.Log(new JavaScriptSerializer().Serialize(events), string.Empty);
                     Tasks tasks = new Tasks();
@@ -365,12 +363,12 @@ namespace LanvoVo
                     {
                         eventItem.Event_Status_Id = "1";
 
-                        objBusinessFacade.InsertEvent(eventItem, out sessionID);
+                        objBusinessFacade.InsertEvent(eventItem, out status);
                         clsCommon.Instance.Application_User_ID = eventItem.Application_User_Id;
                         clsCommon.Instance.Task_Id = eventItem.Task_Id;
 
 
-                        switch (sessionID .ToLower())
+                        switch (status.ToLower())
                         {
                             case "true":
                                 eventResponse = new EventResponse();
@@ -455,7 +453,7 @@ namespace LanvoVo
                                 {
                                     foreach (string phot in miscdata.Photo_Image)
                                     {
-                                        bool issave = objBusinessFacade.InsertMiscellaneousData(miscdata, phot);
+                                        objBusinessFacade.InsertMiscellaneousData(miscdata, phot);
                                     }
                                 }
                             }
@@ -511,8 +509,8 @@ namespace LanvoVo
                     eventResponseLists.eventResponseList = lstEventResponses;
 
                 }
-                sessionID = js.Serialize(eventResponseLists);
-                return sessionID.Trim();
+                status = js.Serialize(eventResponseLists);
+                return status.Trim();
             }
             catch (Exception ex)
             {
